@@ -27,7 +27,8 @@ public class DeliteError : MonoBehaviour
             SavingSystem.SaveUpgrades(NewController.HealthMultiplier, CoinSystem.CoinMultiplier, NewController.DamageMultiplier, PlayerUpgrades.HealthUpgradePrice, PlayerUpgrades.CoinUpgradePrice, PlayerUpgrades.DamageUpgradePrice);
             NewController.EnemyHealthMultiplier = 1;
             NewController.EnemyDamageMultiplier = 1;
-            // The enemy prices are passed as they stand and are not reset here.
+            EnemyUpgrades.EnemyHealthUpgradePrice = 250;
+            EnemyUpgrades.EnemyDamageUpgradePrice = 1000;
             SavingSystem.SaveEnemyUpgrades(NewController.EnemyHealthMultiplier, NewController.EnemyDamageMultiplier, EnemyUpgrades.EnemyHealthUpgradePrice, EnemyUpgrades.EnemyDamageUpgradePrice);
             PlayerPrefs.SetInt("OpenedOnce", 1);
         }
