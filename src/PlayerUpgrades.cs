@@ -72,8 +72,10 @@ public class PlayerUpgrades : MonoBehaviour
     void Update()
     {
         HealthPriceText.text = "Price: " + HealthUpgradePrice.ToString();
+        CoinPriceText.text = "Price: " + CoinUpgradePrice.ToString();
         DamagePriceText.text = "Price: " + DamageUpgradePrice.ToString();
         HealthLevelText.text = "Level: " + NewController.HealthMultiplier.ToString();
+        CoinLevelText.text = "Level: " + CoinSystem.CoinMultiplier.ToString();
         DamageLevelText.text = "Level: " + NewController.DamageMultiplier.ToString();
 
     }
