@@ -377,6 +377,7 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public int buildIndex;
+        public int handle;
     }
 
     public static class SceneManager
@@ -386,12 +387,12 @@ namespace UnityEngine.SceneManagement
         /// </summary>
         public static Dictionary<int, Action> scenesInBuild = new Dictionary<int, Action>();
         internal static List<GameObject> objects = new List<GameObject>();
-        static int active = -1;
+        static Scene active = new Scene { buildIndex = -1 };
         static int? pending;
 
         public static Scene GetActiveScene()
         {
-            return new Scene { buildIndex = active };
+            return active;
         }
 
         /// <summary>
@@ -417,7 +418,7 @@ namespace UnityEngine.SceneManagement
             }
             objects.Clear();
             PlayerLoop.routines.Clear();
-            active = index;
+            active = new Scene { buildIndex = index, handle = active.handle + 1 };
             build();
         }
     }
