@@ -182,6 +182,7 @@ public class GameTests
         Assert.All(Spawned().Where(o => o.name.StartsWith("Enemy")), o => Assert.Equal("EnemyFish(Clone)", o.name));
 
         int handle = SceneManager.GetActiveScene().handle;
+        int shownBefore = screen.ToString().Length;
         for (int turn = 0; turn < 40 && SceneManager.GetActiveScene().handle == handle; turn++)
         {
             Click(new[] { "Wolf", "Bear", "Fish" }.First(card => Count(card) > 0));
@@ -193,7 +194,8 @@ public class GameTests
         }
         // A won tutorial opens the main menu and is finished; a lost one starts again.
         Assert.NotEqual(handle, SceneManager.GetActiveScene().handle);
-        Assert.Equal(Scene() == 0 ? 1 : 0, PlayerPrefs.GetInt("TutorialFinished"));
+        bool won = screen.ToString().Substring(shownBefore).Contains("== scene 0");
+        Assert.Equal(won ? (0, 1) : (1, 0), (Scene(), PlayerPrefs.GetInt("TutorialFinished")));
     }
 
     [Fact]
