@@ -298,20 +298,13 @@ namespace UnityEngine
     {
         public static int targetFrameRate = -1;
         public static event Action quitting;
-        static string dataPath;
 
         /// <summary>
-        /// A folder under the user's local data folder unless set, created when first used.
+        /// A folder under the user's local data folder, created when first used.
         /// </summary>
         public static string persistentDataPath
         {
-            get
-            {
-                dataPath ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "CardGame");
-                Directory.CreateDirectory(dataPath);
-                return dataPath;
-            }
-            set { dataPath = value; }
+            get { return Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "CardGame")).FullName; }
         }
 
         public static void Quit()

@@ -18,7 +18,7 @@ public class GameTests
 
     public GameTests()
     {
-        Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+        System.Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateTempSubdirectory().FullName);
         NewController.PlayerHPnew = 100;
         NewController.EnemyHPnew = 100;
         System.Console.SetOut(screen);
@@ -86,6 +86,9 @@ public class GameTests
         return Object.FindObjectsOfType<PrefabScript>().Select(p => p.gameObject).ToArray();
     }
 
+    /// <summary>
+    /// Also a restart after the first launch: the flag stands, so the saves are kept.
+    /// </summary>
     [Fact]
     public void StartLoadsTheSavesAndShowsTheCoins()
     {
@@ -110,7 +113,7 @@ public class GameTests
     }
 
     [Fact]
-    public void FirstLaunchResetsAndSavesOnceAndARestartKeepsTheSaves()
+    public void FirstLaunchResetsWritesTheSavesAndSetsTheFlag()
     {
         StateNameController.Coins = 99;
         PlayerUpgrades.CoinUpgradePrice = 1500;
@@ -128,13 +131,6 @@ public class GameTests
         Assert.Equal((500, 1), (upgrades.coinpricetosave, upgrades.DamageUpgradeToSave));
         EnemyUpgradesToSave enemy = SavingSystem.LoadEnemyUpgrades();
         Assert.Equal((1f, 250, 1000), (enemy.EnemyHealthUpgradeToSave, enemy.enemyhealthpricetosave, enemy.enemydamagepricetosave));
-
-        StateNameController.Coins = 7;
-        SavingSystem.SavePlayer(0);
-        StateNameController.Coins = 0;
-        Launch(true);
-
-        Assert.Equal("7", Text("Coins"));
     }
 
     [Fact]
