@@ -114,6 +114,7 @@ public class TutorialScript : MonoBehaviour
     {
         if (playersTurnnew && Cards >= 1)
         {
+            Cards = 0;
             // From step 6 on, one card is drawn per turn. Out of the ten rolls 0 to 9, 1 gives a
             // wolf, 2 to 4 a bear and the other six a fish: rarer cards hit harder.
             if (state >= 6)

@@ -168,6 +168,9 @@ public class GameTests
         Click("EndTurn");
         Assert.Equal("EnemyFish(Clone)", Spawned().Single(o => o.name.StartsWith("Enemy")).name);
         Assert.NotEqual("HP: 100", Text("Player"));
+        string enemyHp = Text("Enemy");
+        Click("EndTurn");
+        Assert.Equal(enemyHp, Text("Enemy"));
         Click("Bear");
         Assert.Contains("Wolfkarte", Text("Dialogue"));
         Click("EndTurn");
