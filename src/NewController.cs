@@ -169,7 +169,7 @@ public class NewController : MonoBehaviour
         {
             SceneManager.LoadScene(6);
         }
-        if (EnemyHPnew <= 0)
+        else if (EnemyHPnew <= 0)
         {
             SceneManager.LoadScene(5);
         }

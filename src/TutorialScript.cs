@@ -215,7 +215,7 @@ public class TutorialScript : MonoBehaviour
         }
 
         // LoadScene takes effect at the end of the frame, so the flag below is still saved.
-        if (EnemyHPnew <= 0)
+        else if (EnemyHPnew <= 0)
         {
             SceneManager.LoadScene(0);
             PlayerPrefs.SetInt("TutorialFinished", 1);
