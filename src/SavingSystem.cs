@@ -11,7 +11,7 @@ public static class SavingSystem
     /// The parameter is ignored. The stored value is whatever StateNameController.Coins holds, so
     /// set that first.
     /// </summary>
-    public static void SavePlayer(int coinsts)
+    public static void SavePlayer(int coins)
     {
         string path = Application.persistentDataPath + "/coinsts.patattacksaveing";
 
@@ -41,7 +41,7 @@ public static class SavingSystem
     /// The parameters are ignored. UpgradesToSave takes its values from the statics, which must be
     /// updated before calling this.
     /// </summary>
-    public static void SaveUpgrades(float huts, int cuts, float duts, int healthprice, int coinprice, int damageprice)
+    public static void SaveUpgrades(float healthupgrade, int coinupgrade, float damageupgrade, int healthprice, int coinprice, int damageprice)
     {
         string path = Application.persistentDataPath + "/healthupgrades.patattacksaveing";
 
@@ -67,7 +67,7 @@ public static class SavingSystem
     /// <summary>
     /// The parameters are ignored. The save is a snapshot of the static enemy fields.
     /// </summary>
-    public static void SaveEnemyUpgrades(float ehuts, float eduts, int enemyhealthprice, int enemydamageprice)
+    public static void SaveEnemyUpgrades(float enemyhealthupgrade, float enemydamageupgrade, int enemyhealthprice, int enemydamageprice)
     {
         string path = Application.persistentDataPath + "/enemyupgrades.patattacksaveing";
 
