@@ -136,8 +136,6 @@ public class TutorialScript : MonoBehaviour
                 {
                     Fishs++;
                 }
-
-                ;
             }
 
             // At exactly step 6 the block above has already run, so this first free turn draws
@@ -180,8 +178,6 @@ public class TutorialScript : MonoBehaviour
                 {
                     Fishs++;
                 }
-
-                ;
             }
 
             playersTurnnew = !playersTurnnew;
